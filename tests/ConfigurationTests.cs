@@ -1,0 +1,44 @@
+using System.Configuration;
+using System.IO;
+using NORVORA.eFaxDeveloper;
+using NORVORA.eFaxDeveloper.Outbound;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class ConfigurationTests
+{
+    static void DeleteProgramConfig()
+    {
+        File.Delete(ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).FilePath);
+    }
+
+    [Fact]
+    public void SavedSettingsAreLoadedBackFromTheProgramConfig()
+    {
+        DeleteProgramConfig();
+        new OutboundClient
+        {
+            UserName = "user",
+            Password = "secret",
+            AccountId = "1234567890",
+            ServiceUrl = "http://127.0.0.1:8181/"
+        }.SaveConfiguration(false);
+
+        var client = new OutboundClient();
+        client.LoadConfiguration();
+
+        Assert.Equal("user", client.UserName);
+        Assert.Equal("secret", client.Password);
+        Assert.Equal("1234567890", client.AccountId);
+        Assert.Equal("http://127.0.0.1:8181/", client.ServiceUrl);
+    }
+
+    [Fact]
+    public void LoadingAConfigWithoutTheSectionFails()
+    {
+        DeleteProgramConfig();
+        var error = Assert.Throws<eFaxDeveloperException>(() => new OutboundClient().LoadConfiguration());
+        Assert.Equal("Invalid configuration file.", error.Message);
+    }
+}
