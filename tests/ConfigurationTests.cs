@@ -4,6 +4,7 @@ using NORVORA.eFaxDeveloper;
 using NORVORA.eFaxDeveloper.Outbound;
 using Xunit;
 
+// The settings tests delete and rewrite the program's config file, which other tests may read.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 public class ConfigurationTests

@@ -64,7 +64,7 @@ namespace FaxService
         /// <summary>
         /// Answers one posted form: id (the account), xml (the request document) and respond.
         /// </summary>
-        public string Handle(NameValueCollection form)
+        string Handle(NameValueCollection form)
         {
             XElement request;
             try { request = XElement.Parse(form["xml"] ?? ""); }
