@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -48,6 +49,24 @@ public class InboundClientTests
             Assert.Equal("%PDF-1.4\n", Encoding.ASCII.GetString(fax.FileContents));
             Assert.Equal(new[] { "1:Page one", "2:Page two" },
                 fax.Pages.Select(p => p.PageNumber + ":" + Encoding.ASCII.GetString(p.PageContents)));
+        }
+    }
+
+    [Fact]
+    public void ReadsTheMonthFirstDatesUnderADayFirstCulture()
+    {
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            var request = new InboundClient().DeserializeInboundPostRequest(
+                File.ReadAllText(SamplePath).Replace("2026-12-14T", "12/14/2026 "));
+            Assert.Equal(new DateTime(2026, 12, 14, 9, 30, 15), request.RequestDate);
+            Assert.Equal(new DateTime(2026, 12, 14, 9, 29, 58), request.FaxControl.DateReceived);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
         }
     }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using NORVORA.eFaxDeveloper.Outbound;
 using Xunit;
@@ -28,6 +29,24 @@ public class OutboundDispositionTests
             Assert.Equal(0.5f, report.Duration);
             Assert.Equal(2, report.PagesSent);
             Assert.Equal(1, report.NumberOfRetries);
+        }
+    }
+
+    [Fact]
+    public void ReadsTheDurationAndMonthFirstDateUnderADayFirstCommaCulture()
+    {
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            var report = new OutboundClient().DeserializeOutboundDisposition(
+                File.ReadAllText(SamplePath).Replace("2026-12-14T", "12/14/2026 "));
+            Assert.Equal(0.5f, report.Duration);
+            Assert.Equal(new DateTime(2026, 12, 14, 9, 35, 0), report.CompletionDate);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
         }
     }
 

@@ -26,9 +26,10 @@ namespace NORVORA.eFaxDeveloper.Inbound
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal string DateReceivedInternal { get; set; }
         /// <summary>
-        /// DateTime.Parse uses the current culture and throws on null or unparseable text.
+        /// Parsed with the invariant culture, as the service posts one fixed format whatever the
+        /// host's culture; throws on null or unparseable text.
         /// </summary>
-        public DateTime DateReceived { get { return DateTime.Parse(DateReceivedInternal); } }
+        public DateTime DateReceived { get { return DateTime.Parse(DateReceivedInternal, System.Globalization.CultureInfo.InvariantCulture); } }
 
         [DataMember(Order = 3)]
         public string FaxName { get; internal set; }

@@ -36,10 +36,10 @@ namespace NORVORA.eFaxDeveloper.Inbound
         public string Password { get { return this.AccessControl.Password; } }
 
         /// <summary>
-        /// Parsed on each read with the current culture; throws when the request control or its
-        /// date is missing.
+        /// Parsed on each read with the invariant culture, as the service posts one fixed format;
+        /// throws when the request control or its date is missing.
         /// </summary>
-        public DateTime RequestDate { get { return DateTime.Parse(this.RequestControl.RequestDateInternal); } }
+        public DateTime RequestDate { get { return DateTime.Parse(this.RequestControl.RequestDateInternal, System.Globalization.CultureInfo.InvariantCulture); } }
         public RequestType RequestType { get { return this.RequestControl.RequestType; } }
         #endregion
     }

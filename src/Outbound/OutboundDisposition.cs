@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 
@@ -122,10 +123,11 @@ namespace NORVORA.eFaxDeveloper.Outbound
         {
             get
             {
-                // A missing or empty value gives DateTime.MinValue. Parsing uses the current
-                // culture, and text that cannot be parsed throws FormatException.
+                // A missing or empty value gives DateTime.MinValue. Parsing uses the invariant
+                // culture, as the service posts one fixed format, and text that cannot be parsed
+                // throws FormatException.
                 if (!string.IsNullOrEmpty(_outboundDisposition.CompletionDate))
-                    return DateTime.Parse(_outboundDisposition.CompletionDate);
+                    return DateTime.Parse(_outboundDisposition.CompletionDate, CultureInfo.InvariantCulture);
                 else
                     return DateTime.MinValue;
             }
@@ -160,10 +162,10 @@ namespace NORVORA.eFaxDeveloper.Outbound
         {
             get
             {
-                // Parsing uses the current culture's decimal separator. A missing or empty value
-                // gives 0.
+                // Parsing uses the invariant culture's decimal point, as the service posts it. A
+                // missing or empty value gives 0.
                 if (!string.IsNullOrEmpty(_outboundDisposition.Duration))
-                    return float.Parse(_outboundDisposition.Duration);
+                    return float.Parse(_outboundDisposition.Duration, CultureInfo.InvariantCulture);
                 else
                     return 0.0F;
             }
