@@ -2,7 +2,9 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.Serialization;
 using System.Text;
+using System.Xml;
 using FaxService;
 using NORVORA.eFaxDeveloper;
 using NORVORA.eFaxDeveloper.Outbound;
@@ -105,6 +107,17 @@ public class OutboundServiceTests : IClassFixture<FaxServiceFixture>
 
         Assert.Equal(ErrorLevel.User, error.ErrorLevel);
         Assert.Contains("999999", error.ErrorMessage);
+    }
+
+    [Fact]
+    public void AStatusReplyWithoutTransmissionGivesNulls()
+    {
+        var reply = (OutboundStatusResponse)new DataContractSerializer(typeof(OutboundStatusResponse))
+            .ReadObject(XmlReader.Create(new StringReader("<OutboundStatusResponse />")));
+
+        Assert.Null(reply.TransmissionID);
+        Assert.Null(reply.CustomerID);
+        Assert.Null(reply.Recipient);
     }
 
     [Fact]

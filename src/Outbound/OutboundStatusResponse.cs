@@ -22,16 +22,17 @@ namespace NORVORA.eFaxDeveloper.Outbound
         internal StatusResponseTransmission Transmission { get; set; }
 
         /// <summary>
-        /// These getters read through to Transmission and its TransmissionControl.
+        /// These getters read through to Transmission and its TransmissionControl, and give null
+        /// when the reply has no Transmission.
         /// </summary>
-        public string TransmissionID { get { return Transmission.TransmissionControl.TransmissionID; } }
-        public string CustomerID { get { return Transmission.TransmissionControl.CustomerID; } }
+        public string TransmissionID { get { return Transmission == null ? null : Transmission.TransmissionControl.TransmissionID; } }
+        public string CustomerID { get { return Transmission == null ? null : Transmission.TransmissionControl.CustomerID; } }
         public StatusResponseRecipient Recipient 
         { 
             get 
             { 
                 // Returns only the first recipient of the reply.
-                return Transmission.Recipients[0]; 
+                return Transmission == null ? null : Transmission.Recipients[0]; 
             } 
         }
     }
