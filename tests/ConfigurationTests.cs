@@ -33,6 +33,13 @@ public class ConfigurationTests
         Assert.Equal("secret", client.Password);
         Assert.Equal("1234567890", client.AccountId);
         Assert.Equal("http://127.0.0.1:8181/", client.ServiceUrl);
+
+        client.UserName = "other";
+        client.SaveConfiguration(false);
+        var reloaded = new OutboundClient();
+        reloaded.LoadConfiguration();
+        Assert.Equal("other", reloaded.UserName);
+        Assert.Equal("secret", reloaded.Password);
     }
 
     [Fact]

@@ -6,7 +6,8 @@ using NORVORA.eFaxDeveloper.Outbound;
 using Xunit;
 
 /// <summary>
-/// Saves (query "save") or loads the settings inside a web request of a hosted web application.
+/// Loads (query "load"), then saves with the user name given (query "save") the settings inside a
+/// web request of a hosted web application.
 /// </summary>
 public class SettingsHandler : IHttpHandler
 {
@@ -15,16 +16,16 @@ public class SettingsHandler : IHttpHandler
     public void ProcessRequest(HttpContext context)
     {
         var client = new OutboundClient();
+        if (context.Request.QueryString["load"] != null)
+            client.LoadWebConfiguration();
         if (context.Request.QueryString["save"] != null)
         {
-            client.UserName = "user";
+            client.UserName = context.Request.QueryString["save"];
             client.Password = "secret";
             client.AccountId = "1234567890";
             client.ServiceUrl = "http://127.0.0.1:8181/";
             client.SaveWebConfiguration(false);
         }
-        else
-            client.LoadWebConfiguration();
         context.Response.Write(string.Join("|", client.UserName, client.Password, client.AccountId, client.ServiceUrl));
     }
 }
@@ -53,10 +54,14 @@ public class WebConfigurationTests
             + typeof(SettingsHandler).Assembly.GetName().Name + "\" /></httpHandlers></system.web></configuration>");
         try
         {
-            ((WebApplicationHost)ApplicationHost.CreateApplicationHost(typeof(WebApplicationHost), "/", site)).Request("save=1");
-            var loaded = ((WebApplicationHost)ApplicationHost.CreateApplicationHost(typeof(WebApplicationHost), "/", site)).Request("");
+            ((WebApplicationHost)ApplicationHost.CreateApplicationHost(typeof(WebApplicationHost), "/", site)).Request("save=user");
+            var loaded = ((WebApplicationHost)ApplicationHost.CreateApplicationHost(typeof(WebApplicationHost), "/", site)).Request("load=1");
 
             Assert.Equal("user|secret|1234567890|http://127.0.0.1:8181/", loaded);
+
+            ((WebApplicationHost)ApplicationHost.CreateApplicationHost(typeof(WebApplicationHost), "/", site)).Request("load=1&save=other");
+            loaded = ((WebApplicationHost)ApplicationHost.CreateApplicationHost(typeof(WebApplicationHost), "/", site)).Request("load=1");
+            Assert.Equal("other|secret|1234567890|http://127.0.0.1:8181/", loaded);
         }
         finally
         {

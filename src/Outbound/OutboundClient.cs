@@ -130,10 +130,9 @@ namespace NORVORA.eFaxDeveloper.Outbound
         {
             System.Configuration.Configuration configWeb;
             configWeb = System.Web.Configuration.WebConfigurationManager.OpenWebConfiguration("~");
-            // Removing the section first lets Add succeed even when the section already exists in
-            // the file.
-            configWeb.Sections.Remove("efaxDeveloperSettings");
-            configWeb.Sections.Add("efaxDeveloperSettings", _config);
+            // The settings are written into this configuration's own section, as _config may
+            // still belong to the configuration it was loaded from or saved to.
+            AttachSettings(configWeb);
             if (protect)
             {
                 // Protection is applied after the section is attached. The DPAPI provider ties the
@@ -167,9 +166,7 @@ namespace NORVORA.eFaxDeveloper.Outbound
         public void SaveConfiguration(bool protect)
         {
             var currentConfig = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-            // Removing the section first lets Add succeed when it already exists.
-            currentConfig.Sections.Remove("efaxDeveloperSettings");
-            currentConfig.Sections.Add("efaxDeveloperSettings", _config);
+            AttachSettings(currentConfig);
             if (protect)
             {
                 // Protects the section with DPAPI once it is attached, so the saved file decrypts
@@ -177,6 +174,22 @@ namespace NORVORA.eFaxDeveloper.Outbound
                 _config.SectionInformation.ProtectSection("DataProtectionConfigurationProvider");
             }
             currentConfig.Save();
+        }
+
+        /// <summary>
+        /// Copies the settings into the configuration's section, which is added where it has none,
+        /// and makes that section the current one. A section belongs to one configuration only.
+        /// </summary>
+        void AttachSettings(System.Configuration.Configuration config)
+        {
+            var section = config.Sections["efaxDeveloperSettings"] as EfaxDeveloperConfig;
+            if (section == null)
+                config.Sections.Add("efaxDeveloperSettings", section = new EfaxDeveloperConfig());
+            section.UserName = _config.UserName;
+            section.Password = _config.Password;
+            section.AccountId = _config.AccountId;
+            section.ServiceUrl = _config.ServiceUrl;
+            _config = section;
         }
 
         /// <summary>
