@@ -382,9 +382,9 @@ namespace NORVORA.eFaxDeveloper.Outbound
                 catch (Exception ex)
                 {
                     // if trying to deserialize U fails, try to deserialize it as an OutboundResponse
-                    if (typeof(U) == typeof(OutboundRequest))
+                    if (typeof(U) == typeof(OutboundResponse))
                     {
-                        // When U is OutboundRequest, the first deserialization error is passed on
+                        // When U is OutboundResponse, the first deserialization error is passed on
                         // unchanged.
                         throw;
                     }
