@@ -130,8 +130,6 @@ namespace NORVORA.eFaxDeveloper.Outbound
         {
             System.Configuration.Configuration configWeb;
             configWeb = System.Web.Configuration.WebConfigurationManager.OpenWebConfiguration("~");
-            // The settings are written into this configuration's own section, as _config may
-            // still belong to the configuration it was loaded from or saved to.
             AttachSettings(configWeb);
             if (protect)
             {
