@@ -69,7 +69,7 @@ namespace NORVORA.eFaxDeveloper
                 Trace.TraceError("{0} {1}", ex.Message, ex.StackTrace);
             }
         }
-        internal static void LogWarnming(string message, params object[] args)
+        internal static void LogWarning(string message, params object[] args)
         {
             try
             {
@@ -80,7 +80,7 @@ namespace NORVORA.eFaxDeveloper
                 Trace.TraceError("{0} {1}", ex.Message, ex.StackTrace);
             }
         }
-        internal static void LogWarnming(string message)
+        internal static void LogWarning(string message)
         {
             try
             {
