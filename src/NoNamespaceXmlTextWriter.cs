@@ -44,11 +44,11 @@ namespace NORVORA.eFaxDeveloper
         /// <summary>
         /// While an attribute is suppressed, its value text is discarded.
         /// </summary>
-        public override void WriteString(string test)
+        public override void WriteString(string text)
         {
             if (_ignoreEndAttrCall)
                 return;
-            base.WriteString(test);
+            base.WriteString(text);
         }
 
         /// <summary>
