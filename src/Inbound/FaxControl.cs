@@ -11,7 +11,7 @@ namespace NORVORA.eFaxDeveloper.Inbound
     [DataContract(Namespace = "")]
     public class FaxControl
     {
-        #region Indrx Members
+        #region Index Members
         [DataMember(Order = 0)]
         public string AccountID { get; internal set; }
 
