@@ -32,7 +32,7 @@ namespace NORVORA.eFaxDeveloper.Inbound
             catch (System.Exception ex)
             {
                 // Failures are logged and then rethrown unchanged, preserving the stack trace.
-                NORVORA.eFaxDeveloper.Logger.LogError(ex);
+                Logger.LogError(ex);
                 throw;
             }
         }
@@ -52,7 +52,7 @@ namespace NORVORA.eFaxDeveloper.Inbound
             }
             catch (System.Exception ex)
             {
-                NORVORA.eFaxDeveloper.Logger.LogError(ex);
+                Logger.LogError(ex);
                 throw;
             }
         }
