@@ -8,7 +8,6 @@ using System.Runtime.Serialization;
 using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
-using NORVORA.eFaxDeveloper.Outbound;
 
 
 namespace NORVORA.eFaxDeveloper.Outbound
@@ -320,14 +319,14 @@ namespace NORVORA.eFaxDeveloper.Outbound
             }
 
             // The whole request XML becomes a single URL-encoded form value.
-            var urlKey = System.Web.HttpUtility.UrlEncode(xml.ToString());
+            var encodedXml = System.Web.HttpUtility.UrlEncode(xml.ToString());
             xml = new StringBuilder();
             // Builds the form body. For example, account "123" gives
             // "id=123&xml=%3c...&respond=XML".
             xml.Append("id=");
             xml.Append(_config.AccountId);
             xml.Append("&xml=");
-            xml.Append(urlKey);
+            xml.Append(encodedXml);
             xml.Append("&respond=");
             xml.AppendFormat("{0}", ResponseType.XML);
             if (Logger.ShouldTrace(TraceEventType.Verbose))
@@ -357,11 +356,11 @@ namespace NORVORA.eFaxDeveloper.Outbound
             using (var responseStream = response.GetResponseStream())
             {
                 string webResponse = null;
-                using (var readThrough = new StreamReader(responseStream))
+                using (var reader = new StreamReader(responseStream))
                 {
                     // The reply is read in full first so that the fallback below can parse the
                     // same text a second time.
-                    webResponse = readThrough.ReadToEnd();
+                    webResponse = reader.ReadToEnd();
                 }
 
                 if (Logger.ShouldTrace(TraceEventType.Verbose))
